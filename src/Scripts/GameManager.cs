@@ -320,7 +320,7 @@ public class GameManager : MonoBehaviour
         }
         
     }
-    void LoadNextLVL(int _lvlID)
+    public static void LoadNextLVL(int _lvlID)
     {
         if(_lvlID == 1)
         {

@@ -10,6 +10,7 @@ public class LoadManager : MonoBehaviour
         {
             LoadVariables();
         }
+        SceneManager.LoadScene(1);
     }
     void LoadVariables()
     {

@@ -13,6 +13,12 @@ public class MenuLvlController : MonoBehaviour {
         ActivateButtons();
 	}
 
+    // click on the level button: sets that level up and opens the game
+    public void LvlButton() {
+        GameManager.LoadNextLVL(buttonID);
+        SceneManager.LoadScene(2);
+    }
+
     private void ActivateButtons() {
 
         if (buttonID == 1) {
