@@ -219,22 +219,22 @@ public class LvlComplateContoller : MonoBehaviour
         }
         if (StaticVariables.lvlID == 12)
         {
-            StaticVariables.lvl13Pase = true;
+            StaticVariables.lvl12Pase = true;
             StaticVariables.lvl12StarsGet = _stars;
         }
         if (StaticVariables.lvlID == 13)
         {
-            StaticVariables.lvl14Pase = true;
+            StaticVariables.lvl13Pase = true;
             StaticVariables.lvl13StarsGet = _stars;
         }
         if (StaticVariables.lvlID == 14)
         {
-            StaticVariables.lvl15Pase = true;
+            StaticVariables.lvl14Pase = true;
             StaticVariables.lvl14StarsGet = _stars;
         }
         if (StaticVariables.lvlID == 15)
         {
-            StaticVariables.lvl16Pase = true;
+            StaticVariables.lvl15Pase = true;
             StaticVariables.lvl15StarsGet = _stars;
         }
         if (StaticVariables.lvlID == 16)
