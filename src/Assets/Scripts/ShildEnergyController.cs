@@ -13,7 +13,7 @@ public class ShildEnergyController : MonoBehaviour
 
     private void OnTriggerEnter2D(Collider2D other)
     {
-        if (other == rocked)
+        if (other.gameObject == rocked)
         {
             Debug.Log("Pokupljen shild");
             Destroy(gameObject);
