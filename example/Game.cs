@@ -48,7 +48,6 @@ public static class Game
     public static bool Command(string line)
     {
         string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
-        int number = 0;
         if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
         {
             for (int i = (int)Math.Round(seconds / Engine.step); i > 0; i--)
@@ -57,7 +56,7 @@ public static class Game
             }
             return true;
         }
-        if (words[0] == "LvlButton" && words.Length == 2 && int.TryParse(words[1], out number) && Engine.scene == 1 && number >= 1 && number <= 16)
+        if (words[0] == "LvlButton" && words.Length == 2 && int.TryParse(words[1], out int number) && Engine.scene == 1 && number >= 1 && number <= 16)
         {
             MenuLvlController level = levels[number - 1];
             if (level.GetComponent<Button>().interactable)

@@ -67,7 +67,8 @@ namespace UnityEngine
             Engine.Add(this);
         }
 
-        internal GameObject(bool inScene)
+        // an object kept outside the scene: a prefab, or a copy before it joins
+        internal GameObject(bool outsideScene)
         {
         }
 

@@ -11,15 +11,14 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         internal static readonly Vector2 gravity = new Vector2(0, -9.81f);
-        // length of one physics step, in seconds
-        const float physicsStep = 0.02f;
         public bool simulated = true;
         public Vector2 velocity;
         public float mass = 1f;
 
+        // the force over one physics step
         public void AddForce(Vector2 force, ForceMode2D mode)
         {
-            velocity = velocity + force * (physicsStep / mass);
+            velocity = velocity + force * (Engine.step / mass);
         }
     }
 
