@@ -208,7 +208,7 @@ public class PlayerHealth : MonoBehaviour
         //unutar black hole zone oduzimaju se poeni
         if (StaticVariables.inBlackRadius == true)
         {
-            StaticVariables.points -= (int)Time.deltaTime * 10;
+            StaticVariables.points -= (int)(Time.deltaTime * 10);
         }
     }
     //death method: u rb istanci postavljamo player-a simulated na false znaci da ne reaguje na kolizije na ostale GameObjejcte
