@@ -48,19 +48,15 @@ public class MeteorController : MonoBehaviour {
     }
 
     private void SetPrameters() {
-        float a = StaticVariables.moveSpeedMali;
-        float b = StaticVariables.moveSpeedSrednji;
-        float s = StaticVariables.moveSpeedVeliki;
-
         if(vrstaMeteora == 1) {
             RotateSpeed = 20f;
-            moveSpeed = s;
+            moveSpeed = StaticVariables.moveSpeedVeliki;
         } if (vrstaMeteora == 2) {
             RotateSpeed = 20f;
-            moveSpeed = b;
+            moveSpeed = StaticVariables.moveSpeedSrednji;
         } if (vrstaMeteora == 3) {
             RotateSpeed = 30f;
-            moveSpeed = a;
+            moveSpeed = StaticVariables.moveSpeedMali;
         } if (vrstaMeteora == 4) {
             RotateSpeed = 30f;
             moveSpeed = 6f;
@@ -76,8 +72,7 @@ public class MeteorController : MonoBehaviour {
 
     public void Die() {
         if (canDestory) {
-            Vector3 meteorDeath = Vector3.zero;
-            meteorDeath = gameObject.transform.position;
+            Vector3 meteorDeath = gameObject.transform.position;
             if (rigidbody != null) {
                 rigidbody.simulated = false;
             }
