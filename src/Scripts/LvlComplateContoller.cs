@@ -66,7 +66,7 @@ public class LvlComplateContoller : MonoBehaviour
     }
     void StarLoad()
     {
-        float points = (float)LvlPasePoints / (float)currentScore;
+        float points = (float)LvlPasePoints / currentScore;
 
         if (points > 4f || points < 0f)
         {
