@@ -23,8 +23,8 @@ public class ObjectSpawnManager : MonoBehaviour
     //spawn pozicija za sunce i black hole
     public GameObject sunSpawnPoint;
     public GameObject BlackSpawnPoint;
-    Vector3 s;
-    Vector3 bh;
+    Vector3 sunSpawnPosition;
+    Vector3 blackSpawnPosition;
 
     //timeri za spawnanje
     public float timer;
@@ -47,10 +47,10 @@ public class ObjectSpawnManager : MonoBehaviour
         ySpawnPosMax = 4f;
         maliMeteorSpawnRate = 3f;
         //spawn position za sunce i black hole
-        s = sunSpawnPoint.transform.position;
-        bh = BlackSpawnPoint.transform.position;
-        bh.z = 0f;
-        s.z = 0f;
+        sunSpawnPosition = sunSpawnPoint.transform.position;
+        blackSpawnPosition = BlackSpawnPoint.transform.position;
+        blackSpawnPosition.z = 0f;
+        sunSpawnPosition.z = 0f;
     }
     private void Update()
     {
@@ -76,7 +76,7 @@ public class ObjectSpawnManager : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer > StaticVariables.srednjiTime)
                 {
-                    Spawn1();
+                    SpawnSrednji();
                     timer = 0f;
                 }
             }
@@ -85,7 +85,7 @@ public class ObjectSpawnManager : MonoBehaviour
                 timer1 += Time.deltaTime;
                 if (timer1 > StaticVariables.maliTime)
                 {
-                    Spawn2();
+                    SpawnMali();
                     timer1 = 0f;
                 }
             }
@@ -94,7 +94,7 @@ public class ObjectSpawnManager : MonoBehaviour
                 timer3 += Time.deltaTime;
                 if (timer3 > StaticVariables.velikiTime)
                 {
-                    Spawn3();
+                    SpawnVeliki();
                     timer3 = 0f;
                 }
             }
@@ -103,7 +103,7 @@ public class ObjectSpawnManager : MonoBehaviour
                 timer4 += Time.deltaTime;
                 if (timer4 > StaticVariables.shildTime)
                 {
-                    Spawn4();
+                    SpawnShild();
                     timer4 = 0f;
                 }
 
@@ -113,7 +113,7 @@ public class ObjectSpawnManager : MonoBehaviour
                 timer5 += Time.deltaTime;
                 if (timer5 > StaticVariables.energyTime)
                 {
-                    Spawn5();
+                    SpawnEnergyBall();
                     timer5 = 0f;
                 }
             }
@@ -121,7 +121,7 @@ public class ObjectSpawnManager : MonoBehaviour
         }
     }
     //spawn funkcija za meteor 1 - srednje velicine
-    void Spawn1()
+    void SpawnSrednji()
     {
         Vector3 randomSpawn = Vector3.zero;
         randomSpawn.x = xSpawnPosition;
@@ -129,7 +129,7 @@ public class ObjectSpawnManager : MonoBehaviour
         Instantiate(meteors[1], randomSpawn, Quaternion.identity);
     }
     //spawn funkcija za meteor 2 - mali
-    void Spawn2()
+    void SpawnMali()
     {
         Vector3 randomSpawn = Vector3.zero;
         randomSpawn.x = xSpawnPosition;
@@ -137,7 +137,7 @@ public class ObjectSpawnManager : MonoBehaviour
         Instantiate(meteors[0], randomSpawn, Quaternion.identity);
     }
     //spawn funkcija za meteor 3 - veliki
-    void Spawn3()
+    void SpawnVeliki()
     {
         Vector3 randomSpawn = Vector3.zero;
         randomSpawn.x = xSpawnPosition;
@@ -145,7 +145,7 @@ public class ObjectSpawnManager : MonoBehaviour
         Instantiate(meteors[2], randomSpawn, Quaternion.identity);
     }
     //spawn funkcija za shild item
-    void Spawn4()
+    void SpawnShild()
     {
         Vector3 randomSpawn = Vector3.zero;
         randomSpawn.x = xSpawnPosition;
@@ -153,7 +153,7 @@ public class ObjectSpawnManager : MonoBehaviour
         Instantiate(energyShild[0], randomSpawn, Quaternion.identity);
     }
     //spawn funkcija za energy item
-    void Spawn5()
+    void SpawnEnergyBall()
     {
         Vector3 randomSpawn = Vector3.zero;
         randomSpawn.x = xSpawnPosition;
@@ -163,14 +163,14 @@ public class ObjectSpawnManager : MonoBehaviour
     //spawn za sunce
     void SpawnSun()
     {
-        Instantiate(sunBlackHole[0], s, Quaternion.identity);
+        Instantiate(sunBlackHole[0], sunSpawnPosition, Quaternion.identity);
         StaticVariables.sunBr--;
         Debug.Log("Spawnano sunce");
     }
     //spawn za black hole
     void SpawnBlack()
     {
-        Instantiate(sunBlackHole[1], bh, Quaternion.identity);
+        Instantiate(sunBlackHole[1], blackSpawnPosition, Quaternion.identity);
         StaticVariables.blackBr--;
     }
 }
