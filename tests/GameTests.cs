@@ -4,13 +4,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// One short test a job of ../shared/JOBS.md, numbered as there.
-public class JobTests
+// What the player does and sees, one short test each, played through the game's own classes.
+public class GameTests
 {
     static bool[] Shown(params GameObject[] objects) => objects.Select(o => o.activeSelf).ToArray();
 
     [Fact]
-    public void Job01_LaunchReadsSavedProgressThenOpensLevelSelect()
+    public void LaunchReadsSavedProgressThenOpensLevelSelect()
     {
         Play.Launch(("lvl3Points", 420), ("lvl3Pase", 1), ("lvl16StarsGet", 2), ("NextLvl", 4), ("InGameStyle", 2), ("rocketActive", 1), ("newGameClick", 1));
         Assert.Equal(1, Engine.scene);
@@ -19,7 +19,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job02_LevelSelectShowsPointsStarsAndLocks()
+    public void LevelSelectShowsPointsStarsAndLocks()
     {
         Play.Launch(("lvl1Points", 580), ("lvl1StarsGet", 2), ("lvl1Pase", 1));
         MenuLvlController one = Game.levels[0], two = Game.levels[1], three = Game.levels[2];
@@ -32,7 +32,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job03_UnlockedLevelButtonSetsLevelUpAndOpensGame()
+    public void UnlockedLevelButtonSetsLevelUpAndOpensGame()
     {
         Play.Launch(("lvl2Pase", 1));
         Assert.False(Game.Command("LvlButton 4"));
@@ -42,7 +42,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job04_GameStartShowsLevelAndCountsDownWhileNothingMoves()
+    public void GameStartShowsLevelAndCountsDownWhileNothingMoves()
     {
         Play.Level(2);
         GameManager m = Game.manager;
@@ -62,7 +62,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job05_SpawnerSendsEachKindOnItsTimerAndSunAndBlackHoleAtTheirPoints()
+    public void SpawnerSendsEachKindOnItsTimerAndSunAndBlackHoleAtTheirPoints()
     {
         Play.Level(9);
         Play.Wait(6.1f);
@@ -80,7 +80,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job06_MeteorsAndItemsSpinAndFlyLeftAtTheirKindsSpeed()
+    public void MeteorsAndItemsSpinAndFlyLeftAtTheirKindsSpeed()
     {
         Play.Level(9);
         Play.Wait(6.1f);
@@ -96,7 +96,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job07_TapMakesRocketJumpAndTiltThenFallAndTiltDown()
+    public void TapMakesRocketJumpAndTiltThenFallAndTiltDown()
     {
         Play.Level(1);
         Play.Wait(3);
@@ -112,7 +112,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job08_ScoreAndProgressRiseTenASecondAndSpawningStops50BeforeEnd()
+    public void ScoreAndProgressRiseTenASecondAndSpawningStops50BeforeEnd()
     {
         Play.Level(1);
         StaticVariables.lvlPase = 100;
@@ -126,7 +126,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job09_MeteorHitKillsRocketAndStopsTheGame()
+    public void MeteorHitKillsRocketAndStopsTheGame()
     {
         Play.Level(1);
         Play.Wait(3);
@@ -144,7 +144,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job10_RocketPicksUpItemItFliesInto()
+    public void RocketPicksUpItemItFliesInto()
     {
         Play.Level(6);
         StaticVariables.meteorMaliActive = StaticVariables.meteorSrednjiActive = false;
@@ -158,7 +158,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job11_ShieldLetsMeteorsPassForStylesShieldTimeThenIsUsedUp()
+    public void ShieldLetsMeteorsPassForStylesShieldTimeThenIsUsedUp()
     {
         Play.Level(1, () => StaticVariables.AdWatched = true);
         Play.Wait(3);
@@ -176,7 +176,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job12_EnergyBallExplodesMeteorsNearRocketThenIsUsedUp()
+    public void EnergyBallExplodesMeteorsNearRocketThenIsUsedUp()
     {
         Play.Level(1, () => StaticVariables.AdWatched = true);
         Play.Wait(3);
@@ -192,7 +192,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job13_SunBurnsMeteorsDrainsHealthAndScoreThenKillsUpClose()
+    public void SunBurnsMeteorsDrainsHealthAndScoreThenKillsUpClose()
     {
         Play.Level(11);
         Play.Wait(3);
@@ -206,7 +206,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job14_BlackHoleHalvesTapForceAndDrainsScoreThenKillsUpClose()
+    public void BlackHoleHalvesTapForceAndDrainsScoreThenKillsUpClose()
     {
         Play.Level(14);
         StaticVariables.meteorMaliActive = false;
@@ -224,7 +224,7 @@ public class JobTests
     [Theory]
     [InlineData(11, "sun")]
     [InlineData(14, "blackHole")]
-    public void Job15_LeftBorderRemovesMeteorsAndLetsSunOrBlackHoleComeAgain(int level, string tag)
+    public void LeftBorderRemovesMeteorsAndLetsSunOrBlackHoleComeAgain(int level, string tag)
     {
         Play.Level(level);
         StaticVariables.moveSpeedSun = 10;
@@ -242,7 +242,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job16_PauseFreezesEverythingUntilResume()
+    public void PauseFreezesEverythingUntilResume()
     {
         Play.Level(1);
         Play.Wait(4.5f);
@@ -261,7 +261,7 @@ public class JobTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void Job17_QuitDialogCancelsBackToItsPanelOrQuitsToMenu(bool dead)
+    public void QuitDialogCancelsBackToItsPanelOrQuitsToMenu(bool dead)
     {
         Play.Level(1);
         Play.Wait(3);
@@ -285,7 +285,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job18_RestartPlaysSameLevelFromItsCountdown()
+    public void RestartPlaysSameLevelFromItsCountdown()
     {
         Play.Level(2);
         Play.Wait(4);
@@ -297,7 +297,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job19_LevelEndStoresScoreAsLevelPointsAndOpensCompletePanel()
+    public void LevelEndStoresScoreAsLevelPointsAndOpensCompletePanel()
     {
         Play.Finish(1);
         Assert.True(Game.manager.LvlCompliteMenu.activeSelf);
@@ -306,7 +306,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job20_CompletePanelShowsCountsScoreAndStarsThenSavesProgress()
+    public void CompletePanelShowsCountsScoreAndStarsThenSavesProgress()
     {
         Play.Finish(1);
         LvlComplateContoller panel = Game.complete;
@@ -319,7 +319,7 @@ public class JobTests
 
     [Theory]
     [MemberData(nameof(LevelsWithANext))]
-    public void Job21_NextLevelButtonOpensLevelSelectWithNextLevelUnlocked(int level)
+    public void NextLevelButtonOpensLevelSelectWithNextLevelUnlocked(int level)
     {
         Play.Finish(level);
         Play.Wait(1.1f);
@@ -331,7 +331,7 @@ public class JobTests
     public static TheoryData<int> LevelsWithANext => new TheoryData<int>(Enumerable.Range(1, 15));
 
     [Fact]
-    public void Job22_MenuButtonGoesBackToSceneZero()
+    public void MenuButtonGoesBackToSceneZero()
     {
         Play.Finish(1);
         Play.Click("MenuButton");
@@ -342,7 +342,7 @@ public class JobTests
     [InlineData(0, 5f, 200f, 2.5f)]
     [InlineData(1, 4f, 210f, 3.5f)]
     [InlineData(2, 7f, 215f, 2.8f)]
-    public void Job23_RocketStyleShowsItsRocketWithItsShieldTimeTapForceAndEnergyRadius(int style, float shieldTime, float tapForce, float energyRadius)
+    public void RocketStyleShowsItsRocketWithItsShieldTimeTapForceAndEnergyRadius(int style, float shieldTime, float tapForce, float energyRadius)
     {
         Play.Launch(("rocketActive", style));
         Play.Click("LvlButton 1");
@@ -354,7 +354,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job24_InGameStyleShowsItsButtonPanel()
+    public void InGameStyleShowsItsButtonPanel()
     {
         Play.Launch(("InGameStyle", 2));
         Play.Click("LvlButton 1");
@@ -365,7 +365,7 @@ public class JobTests
     [Theory]
     [InlineData(true)]
     [InlineData(false)]
-    public void Job25_SoundsPlayWhileSoundIsOnAndEngineStopsOnPauseAndLevelEnd(bool on)
+    public void SoundsPlayWhileSoundIsOnAndEngineStopsOnPauseAndLevelEnd(bool on)
     {
         Play.Level(1, () => (StaticVariables.AdWatched, StaticVariables.audioSourceActive) = (true, on));
         StaticVariables.lvlPase = 60;
@@ -385,7 +385,7 @@ public class JobTests
     }
 
     [Fact]
-    public void Job26_ModuleRequestToPlaceholderFailsQuietlyAndLevelSelectGoesOn()
+    public void ModuleRequestToPlaceholderFailsQuietlyAndLevelSelectGoesOn()
     {
         string log = Play.Log(() =>
         {
